@@ -10,8 +10,7 @@ namespace NwindDSClientCS
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Shared by every query handler; each handler that resets it starts from empty, but the
-        /// group-by handler appends without clearing.
+        /// Shared by every query handler; each handler resets it and starts from empty.
         /// </summary>
         public StringBuilder sbResult = new StringBuilder();
         public System.Diagnostics.Stopwatch swTimer = new System.Diagnostics.Stopwatch();
@@ -239,6 +238,7 @@ namespace NwindDSClientCS
         {
             // Only LINQ mode is implemented; when unchecked the handler still stops the timer and
             // shows elapsed time.
+            sbResult.Length = 0;
             if (chkLinqToRest.Checked)
             {
                 NorthwindModel.NorthwindEntities nwind =
@@ -250,8 +250,7 @@ namespace NwindDSClientCS
                                 where c.Country == "USA"
                                 select c;
 
-                // The builder is not cleared in this handler, so output is added after whatever
-                // the last query left.
+                // The builder was cleared above, so only this query's output is shown.
                 sbResult.Append("Outer LINQ to REST Query: " +
                                 "entities.CreateQuery<Customer>(\"Customers\").Where(c => c.Country == \"USA\"\r\n");
                 sbResult.Append("Inner LINQ to REST Query: " +
