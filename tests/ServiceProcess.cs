@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 
 /// <summary>
 /// Starts a data service program as the README does (mono PROGRAM.exe PORT) and stops it.
@@ -22,6 +23,24 @@ public class ServiceProcess : IDisposable
     }
 
     public Uri Root { get; private set; }
+
+    /// <summary>
+    /// Sends a request without a body; answers its status code.
+    /// </summary>
+    public int Send(string method, string path)
+    {
+        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(this.Root, path));
+        request.Method = method;
+        try
+        {
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                return (int)response.StatusCode;
+        }
+        catch (WebException e)
+        {
+            return (int)((HttpWebResponse)e.Response).StatusCode;
+        }
+    }
 
     public void Dispose()
     {

@@ -119,10 +119,10 @@ namespace NwindDSClientCS
         {
           DataServiceContext svc = new DataServiceContext(url);
           svc.MergeOption = MergeOption.AppendOnly;
-          DataServiceQuery<Customer> qryResult =
-            svc.CreateQuery<Customer>("/Customers?$filter=Country eq 'USA'");
+          var qryResult =
+            svc.Execute<Customer>(new Uri(url + "/Customers?$filter=Country eq 'USA'"));
 
-          sbResult.Append("DataServiceQuery URI: " + url + "/Customers?$filter=Country eq 'USA'");
+          sbResult.Append("DataServiceQuery URI: " + url + "/Customers?$filter=Country eq 'USA'\r\n");
           foreach (Customer cust in qryResult)
           {
             svc.LoadProperty(cust, "Orders");
@@ -177,9 +177,9 @@ namespace NwindDSClientCS
         DataServiceContext context = new DataServiceContext(url);
         context.MergeOption = MergeOption.AppendOnly;
 
-        DataServiceQuery<Order> qryResult =
-          context.CreateQuery<Order>("/Orders?$filter=ShipCountry eq 'USA' and Freight ge 500" +
-                                      "&$orderby=OrderDate desc");
+        var qryResult =
+          context.Execute<Order>(new Uri(url + "/Orders?$filter=ShipCountry eq 'USA' and Freight ge 500" +
+                                      "&$orderby=OrderDate desc"));
 
         sbResult.Append("DataServiceQuery URI: " + url + "/Orders?$filter=ShipCountry eq 'USA' and Freight ge 500" +
         "&$orderby=OrderDate desc" + "\r\n");
@@ -299,7 +299,7 @@ namespace NwindDSClientCS
       // OverwriteChanges lets values from the server replace any copy of the customer this context
       // already tracks.
       svc.MergeOption = MergeOption.OverwriteChanges;
-      DataServiceQuery<Customer> qry = svc.CreateQuery<Customer>("/Customers?$filter=CustomerID eq 'BOGUS'");
+      var qry = svc.Execute<Customer>(new Uri(url + "/Customers?$filter=CustomerID eq 'BOGUS'"));
 
       // ToList runs the query now, so the count below reflects the server's current state.
       var boguses = qry.ToList();
@@ -311,7 +311,7 @@ namespace NwindDSClientCS
         bogus.CompanyName = "Bogus Software Corp.";
         bogus.ContactName = "Joseph E. Bogus";
         svc.UpdateObject(bogus);
-        svc.SaveChanges();
+        svc.SaveChanges(SaveChangesOptions.ReplaceOnUpdate);
       }
       else
         MessageBox.Show("BOGUS customer not found.");
@@ -325,6 +325,7 @@ namespace NwindDSClientCS
     {
       swTimer = Stopwatch.StartNew();
       NorthwindEntities entities = new NorthwindEntities(url);
+      entities.IgnoreResourceNotFoundException = true;
       var qry = entities.CreateQuery<Customer>("Customers");
       Customer bogus =
         qry.Where(c => c.CustomerID == "BOGUS").SingleOrDefault();

@@ -61,12 +61,12 @@ namespace NwindDataServices.Tests
         public NorthwindServiceTests(NorthwindService service)
         {
             this.service = service;
-            this.Send("DELETE", "Customers('BOGUS')");
+            this.service.Send("DELETE", "Customers('BOGUS')");
         }
 
         public void Dispose()
         {
-            this.Send("DELETE", "Customers('BOGUS')");
+            this.service.Send("DELETE", "Customers('BOGUS')");
         }
 
         [Fact]
@@ -101,8 +101,8 @@ namespace NwindDataServices.Tests
         [Fact]
         public void KeyThatIsNotThereAnswers404()
         {
-            Assert.Equal(404, this.Send("GET", "Customers('NOONE')"));
-            Assert.Equal(404, this.Send("GET", "Orders(1)/Customers"));
+            Assert.Equal(404, this.service.Send("GET", "Customers('NOONE')"));
+            Assert.Equal(404, this.service.Send("GET", "Orders(1)/Customers"));
         }
 
         [Fact]
@@ -121,7 +121,7 @@ namespace NwindDataServices.Tests
 
             context.DeleteObject(bogus);
             context.SaveChanges();
-            Assert.Equal(404, this.Send("GET", "Customers('BOGUS')"));
+            Assert.Equal(404, this.service.Send("GET", "Customers('BOGUS')"));
         }
 
         [Fact]
@@ -130,7 +130,7 @@ namespace NwindDataServices.Tests
             DataServiceContext context = this.Context();
             context.AddObject("Customers", new Customer { CustomerID = "OTHER", CompanyName = "Other Co.", Country = "USA" });
             AssertRefused(context, "Cannot insert customer other than BOGUS.");
-            Assert.Equal(404, this.Send("GET", "Customers('OTHER')"));
+            Assert.Equal(404, this.service.Send("GET", "Customers('OTHER')"));
 
             context = this.Context();
             Customer jakes = context.Execute<Customer>(new Uri(this.service.Root, "Customers('JAKES')")).Single();
@@ -151,8 +151,8 @@ namespace NwindDataServices.Tests
             Assert.Equal(new[] { "JAKES" }, this.Keys("Customers?$filter=CompanyName eq 'Jake''s Hardware'", "CustomerID"));
             Assert.Equal(new[] { "10001", "10002", "10006", "10007" }, this.Keys("Orders?$filter=Freight ge 500.01M", "OrderID"));
             Assert.Equal(new[] { "10001", "10002", "10003" }, this.Keys("Orders()?$filter=(ShipCountry eq 'USA') and ((Freight ge 500))", "OrderID"));
-            Assert.Equal(400, this.Send("GET", "Orders?$filter=(ShipCountry eq 'USA'"));
-            Assert.Equal(400, this.Send("GET", "Orders?$filter=NoSuchProperty eq 1"));
+            Assert.Equal(400, this.service.Send("GET", "Orders?$filter=(ShipCountry eq 'USA'"));
+            Assert.Equal(400, this.service.Send("GET", "Orders?$filter=NoSuchProperty eq 1"));
         }
 
         [Fact]
@@ -165,7 +165,7 @@ namespace NwindDataServices.Tests
         [Fact]
         public void RightNotGrantedAnswers403()
         {
-            Assert.Equal(403, this.Send("MERGE", "Customers('JAKES')"));
+            Assert.Equal(403, this.service.Send("MERGE", "Customers('JAKES')"));
         }
 
         private DataServiceContext Context()
@@ -185,21 +185,6 @@ namespace NwindDataServices.Tests
             using (WebClient client = new WebClient())
                 return XDocument.Parse(client.DownloadString(new Uri(this.service.Root, query)))
                     .Descendants(XName.Get(key, "http://schemas.microsoft.com/ado/2007/08/dataservices")).Select(e => e.Value).ToList();
-        }
-
-        private int Send(string method, string path)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(this.service.Root, path));
-            request.Method = method;
-            try
-            {
-                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                    return (int)response.StatusCode;
-            }
-            catch (WebException e)
-            {
-                return (int)((HttpWebResponse)e.Response).StatusCode;
-            }
         }
 
         private static void AssertRefused(DataServiceContext context, string message)
