@@ -31,6 +31,8 @@ public class ServiceProcess : IDisposable
     {
         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(this.Root, path));
         request.Method = method;
+        if (method != "GET")
+            request.ContentLength = 0;
         try
         {
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())

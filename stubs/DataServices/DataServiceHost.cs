@@ -56,8 +56,15 @@ namespace System.Data.Services
                 {
                     return; // closed
                 }
-                IRequestHandler service = (IRequestHandler)Activator.CreateInstance(this.serviceType);
-                service.ProcessRequest(context, this.baseUri, this.configuration);
+                try
+                {
+                    IRequestHandler service = (IRequestHandler)Activator.CreateInstance(this.serviceType);
+                    service.ProcessRequest(context, this.baseUri, this.configuration);
+                }
+                catch (Exception)
+                {
+                    // the connection went away (or HttpListener answered it itself): serve the next
+                }
             }
         }
     }
