@@ -105,7 +105,6 @@ namespace System.Data.Services
                     this.WriteFeed(response, relatedSet, ApplyOptions(Queryable.AsQueryable((IEnumerable)related), request.QueryString));
                     return;
                 }
-                this.configuration.Demand(relatedSet, EntitySetRights.ReadSingle);
                 if (related == null)
                     throw new DataServiceException(404, "Resource not found for the segment '" + segments[1] + "'.");
                 entity = related;
@@ -170,10 +169,8 @@ namespace System.Data.Services
                         query.Expression, Expression.Quote(Expression.Lambda(property, it))));
                 }
             }
-            catch (Exception e)
+            catch (Exception e) when (!(e is DataServiceException))
             {
-                if (e is DataServiceException)
-                    throw;
                 throw new DataServiceException(400, "Bad query option: " + e.Message);
             }
             return query;
