@@ -198,6 +198,7 @@ namespace NwindDSClientCS
     private void btnGroupByQuery_Click(object sender, EventArgs e)
     {
       sbResult.Length = 0;
+      swTimer = Stopwatch.StartNew();
 
       if (chkLinqToRest.Checked)
       {
@@ -210,9 +211,8 @@ namespace NwindDSClientCS
         sbResult.Append("Inner LINQ to REST Query: entities.CreateQuery<Order>(\"Orders\").Where(o => o.ShipName == c.CompanyName)\r\n");
         sbResult.Append(".OrderByDescending(o => o.OrderID);\r\n\r\n");
 
-        // The timer starts after the header text is built, so it measures only the outer and inner
-        // queries. If the checkbox is off, it is stopped without having been restarted and reports
-        // the previous run's time.
+        // The timer restarts after the header text is built, so it measures only the outer and inner
+        // queries. If the checkbox is off, it reports the time of this handler alone.
         swTimer = Stopwatch.StartNew();
 
         foreach (var c in customers)
@@ -249,9 +249,11 @@ namespace NwindDSClientCS
 
     private void txtPort_TextChanged(object sender, EventArgs e)
     {
-      // Every edit rebuilds the address. Text that does not form a valid URI makes the Uri
-      // constructor throw from this handler.
-      url = new Uri("http://localhost:" + txtPort.Text + "/Northwind.svc");
+      // Every edit rebuilds the address. Text that does not form a valid URI, such as a port
+      // with a letter in it, keeps the last valid address.
+      Uri portUrl;
+      if (Uri.TryCreate("http://localhost:" + txtPort.Text + "/Northwind.svc", UriKind.Absolute, out portUrl))
+        url = portUrl;
     }
     private void btnPost_Click(object sender, EventArgs e)
     {

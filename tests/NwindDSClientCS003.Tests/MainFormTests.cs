@@ -53,6 +53,13 @@ namespace NwindDSClientCS003.Tests
         }
 
         [Fact]
+        public void PortBoxWithALetterKeepsTheLastValidAddress()
+        {
+            this.Form.Field<System.Windows.Forms.TextBox>("txtPort").Text = "52673x";
+            Assert.Contains("OrderID = 10002", this.Form.Click("btnOrders", true));
+        }
+
+        [Fact]
         public void InsertShowsBogusAmongUsaCustomers()
         {
             Assert.Contains("CustomerID = BOGUS, CompanyName = Bogus Software, Inc., ContactName = Joe Bogus\r\n", this.Form.Click("btnPost", true));

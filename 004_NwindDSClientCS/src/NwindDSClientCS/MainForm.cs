@@ -237,8 +237,9 @@ namespace NwindDSClientCS
         private void btnGroupByQuery_Click(object sender, EventArgs e)
         {
             // Only LINQ mode is implemented; when unchecked the handler still stops the timer and
-            // shows elapsed time.
+            // shows its own elapsed time.
             sbResult.Length = 0;
+            swTimer = Stopwatch.StartNew();
             if (chkLinqToRest.Checked)
             {
                 NorthwindModel.NorthwindEntities nwind =
@@ -256,9 +257,7 @@ namespace NwindDSClientCS
                 sbResult.Append("Inner LINQ to REST Query: " +
                                 "entities.CreateQuery<Order>(\"Orders\").Where(o => o.ShipName == c.CompanyName)\r\n\r\n");
 
-                // Started after the echo lines, so those appends are not timed; when the box is
-                // unchecked the Stop and elapsed time below still refer to the previous query's
-                // stopwatch.
+                // Restarted after the echo lines, so those appends are not timed.
                 swTimer = Stopwatch.StartNew();
                 foreach (NorthwindModel.Customer c in custQuery)
                 {
