@@ -3,7 +3,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace NwindDSClientCS003.Tests
+namespace NwindDSClientCS.SP1.Tests
 {
     public class NorthwindService : ServiceProcess
     {
