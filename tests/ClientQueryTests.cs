@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// The queries that both clients run alike against the 001 service, in LINQ and in URI mode.
+/// The queries that both clients run alike against the read/write service, in LINQ and in URI mode.
 /// </summary>
 public abstract class ClientQueryTests
 {

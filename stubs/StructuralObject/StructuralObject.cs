@@ -1,7 +1,7 @@
 // Stand-in for the two StructuralObject.SetValidValue overloads of the Entity Framework beta that
-// 002's Supplier calls; the Entity Framework here has no overload that checks a maximum length.
-// Compiled into the 002 service only, where Supplier's unqualified StructuralObject finds this class
-// in its own namespace before System.Data.Objects.DataClasses.StructuralObject.
+// NwindDataServicesCS's Supplier calls; the Entity Framework here has no overload that checks a
+// maximum length. Compiled into that service only, where Supplier's unqualified StructuralObject
+// finds this class in its own namespace before System.Data.Objects.DataClasses.StructuralObject.
 using System.Data;
 
 namespace NorthwindModel

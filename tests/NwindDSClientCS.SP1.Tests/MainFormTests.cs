@@ -14,7 +14,7 @@ namespace NwindDSClientCS.SP1.Tests
     }
 
     /// <summary>
-    /// The 003 client's queries and changes against the 001 service.
+    /// The SP1 client's queries and changes against the read/write service.
     /// </summary>
     public class MainFormTests : ClientQueryTests, IClassFixture<NorthwindService>, IDisposable
     {

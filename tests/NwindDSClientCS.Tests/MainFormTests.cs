@@ -14,7 +14,7 @@ namespace NwindDSClientCS.Tests
     }
 
     /// <summary>
-    /// The 004 client's queries against the 001 service, in LINQ and in URI mode.
+    /// The WebClient client's queries against the read/write service, in LINQ and in URI mode.
     /// </summary>
     public class MainFormTests : ClientQueryTests, IClassFixture<NorthwindService>
     {

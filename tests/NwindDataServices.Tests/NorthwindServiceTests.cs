@@ -44,7 +44,7 @@ namespace NwindDataServices.Tests
     }
 
     /// <summary>
-    /// The 001 service as its Program hosts it, read and changed over HTTP.
+    /// The read/write service as its Program hosts it, read and changed over HTTP.
     /// </summary>
     public class NorthwindService : ServiceProcess
     {

@@ -21,7 +21,7 @@ namespace NwindDataServicesCS.Tests
     }
 
     /// <summary>
-    /// The 002 service as its Program hosts it: reads as the 001 service does, refuses every write.
+    /// The read-only service as its Program hosts it: reads as the read/write service does, refuses every write.
     /// </summary>
     public class ReadOnlyServiceTests : IClassFixture<ReadOnlyService>
     {
@@ -33,7 +33,7 @@ namespace NwindDataServicesCS.Tests
         }
 
         [Fact]
-        public void ReadsAsThe001Service()
+        public void ReadsAsTheReadWriteService()
         {
             string[] queries = { "Categories(1)/Products", "Customers?$filter=Country eq 'USA'&$orderby=CompanyName", "Orders", "Suppliers(2)" };
             using (ServiceProcess readWrite = new ServiceProcess("NwindDataServices", 52675))
