@@ -13,7 +13,7 @@ namespace NwindDSClientCS
         /// Shared by every query handler; each handler resets it and starts from empty.
         /// </summary>
         public StringBuilder sbResult = new StringBuilder();
-        public System.Diagnostics.Stopwatch swTimer = new System.Diagnostics.Stopwatch();
+        public Stopwatch swTimer = new Stopwatch();
         public string url = null;
 
         /// <summary>
@@ -270,20 +270,20 @@ namespace NwindDSClientCS
                     if (c.CustomerID != "SPLIR")
                     {
                         // Use the outer query result to find related orders.
-                        var lqQuery = from o in
-                                          nwind.CreateQuery<NorthwindModel.Order>("Orders")
-                                      where o.ShipName == c.CompanyName
-                                      select o;
+                        var orderQuery = from o in
+                                             nwind.CreateQuery<NorthwindModel.Order>("Orders")
+                                         where o.ShipName == c.CompanyName
+                                         select o;
 
                         // One request per customer; orders are matched on ShipName equal to
                         // CompanyName rather than by customer key.
-                        foreach (NorthwindModel.Order o in lqQuery)
+                        foreach (NorthwindModel.Order o in orderQuery)
                         {
-                            sbResult.Append((String.Format(
+                            sbResult.Append(String.Format(
                                 "   OrderID = {0}, OrderDate = {1:d}, ShipCountry = {2}\r\n",
                                 o.OrderID,
                                 o.OrderDate,
-                                o.ShipCountry)));
+                                o.ShipCountry));
                         }
                         // Blank line separates each customer's orders from the next customer.
                         sbResult.Append("\r\n");
